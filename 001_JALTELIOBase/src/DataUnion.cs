@@ -76,12 +76,12 @@ namespace JALTELIO.Base
         /// <summary>
         /// Local mode counts from local midnight on 1 Jan 1970, not from UTC.
         /// </summary>
-        public static DateTime Convert1970SecToTime(this UInt32 timeSec1970, TimeType timetype)
+        public static DateTime Convert1970SecToTime(this UInt32 timeSec1970, TimeType timetype = TimeType.UTC)
         {
             return timetype == TimeType.Local ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local).AddSeconds(timeSec1970) : new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(timeSec1970);
         }
 
-        public static UInt32 ConvertTimeTo1970Sec(this DateTime time, TimeType timetype)
+        public static UInt32 ConvertTimeTo1970Sec(this DateTime time, TimeType timetype = TimeType.UTC)
         {
             // Convert.ToUInt32 rounds fractional seconds and throws for times before the epoch or
             // past UInt32 range.
@@ -96,7 +96,7 @@ namespace JALTELIO.Base
             return new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(timeSec2000);
         }
 
-        public static UInt32 ConvertTimeTo2000Sec(this DateTime time, TimeType timetype)
+        public static UInt32 ConvertTimeTo2000Sec(this DateTime time, TimeType timetype = TimeType.UTC)
         {
             return Convert.ToUInt32((timetype == TimeType.Local ? time - new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Local) : time.ToUniversalTime() - new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds);
         }
@@ -139,7 +139,8 @@ namespace JALTELIO.Base
         {
             Normal,
             SwapAll,
-            SwapWords
+            SwapWords,
+            BA_DC       //--0 1 2 3 -> 1 0 3 2, the two bytes of each 16 bit word swapped
         }
         [FieldOffset(0)]
         private byte bData;
@@ -208,8 +209,9 @@ namespace JALTELIO.Base
         /// </summary>
         public DataUnion PutByteArray(byte[] bInputArray, DataByteLayoutType byteType)
         {
-            // SwapAll reverses the caller's array in place before it is read.
+            // SwapAll and BA_DC reorder the caller's array in place before it is read.
             if (byteType == DataByteLayoutType.SwapAll && bInputArray != null) Array.Reverse(bInputArray);
+            if (byteType == DataByteLayoutType.BA_DC) bInputArray.SwapByteInWord();
             if (bInputArray == null || bInputArray.Length == 0)
             {
                 u64Data = 0;
@@ -320,6 +322,11 @@ namespace JALTELIO.Base
                                 break;
                             }
                             if (txData.Length == 8) throw new Exception("SwapWords Not Supported!");
+                            break;
+                        }
+                    case DataByteLayoutType.BA_DC:
+                        {
+                            txData.SwapByteInWord();
                             break;
                         }
                     default:

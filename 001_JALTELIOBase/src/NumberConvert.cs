@@ -4,7 +4,6 @@ namespace JALTELIO.Base
 
 	using System.IO;
 	using System.Linq;
-	using System.Windows.Forms;
 
 
 	using System.Collections.Generic;
@@ -251,7 +250,7 @@ namespace JALTELIO.Base
 		#endregion
 
 		#region number to binary string
-		public static string UnsignedDecimalToBin(this string dec, bool Add_0b)
+		public static string UnsignedDecimalToBin(this string dec, bool Add_0b = false)
 		{
 			try
 			{
@@ -373,7 +372,7 @@ namespace JALTELIO.Base
 			return ((int)value).DecimalToHex(2, Add_0x);
 		}
 
-		public static string ToHex(this byte[] values, bool Add_0x, bool seperatorForCSV)
+		public static string ToHex(this byte[] values, bool Add_0x = true, bool seperatorForCSV = false)
 		{
 			if (values == null)
 				return "Array is empty!";

@@ -2,7 +2,6 @@ namespace JALTELIO.Base
 {
 	using System;
 
-	using System.Windows.Forms;
 
 	public class UniCode
 	{

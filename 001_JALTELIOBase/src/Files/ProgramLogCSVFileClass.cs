@@ -45,7 +45,7 @@ namespace JALTELIO.Base.Files
             // writes its own log.
             if (String.IsNullOrEmpty(filename))
             {
-                filename = AppConst.ProductMainMJKNo() + "_" + AppConst.ProductVersion + "_program_log";
+                filename = AppConst.ProductMainDORDEREXNo() + "_" + AppConst.ProductVersion + "_program_log";
             }
 
             if (!String.IsNullOrEmpty(stdLogFolderPath))

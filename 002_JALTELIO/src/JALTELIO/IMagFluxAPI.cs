@@ -3,8 +3,6 @@ using JALTELIO.Base;
 using JALTELIO.Communication;
 using JALTELIO.Device;
 using JALTELIO.Device.Config;
-using JALTELIO.Device.Log;
-using JALTELIO.Device.UnitConvert;
 
 namespace JALTELIO
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using device_family_6000_ext_application_namespace;
 using JALTELIO.Device;
 using JALTELIO.Device.Value;
 using JALTELIO.Device.Description;

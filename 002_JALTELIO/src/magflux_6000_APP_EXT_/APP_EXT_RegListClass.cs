@@ -1,5 +1,3 @@
-using JALTELIO.Device.Description.DetailSubClass;
-using JALTELIO.Device.Description.JsrcSubClass;
 using JALTELIO.Device.Description.MagFlux6000;
 
 namespace magflux_6000_APP_EXT_

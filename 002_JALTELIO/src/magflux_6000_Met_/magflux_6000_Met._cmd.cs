@@ -1,6 +1,5 @@
 using System;
 using System.Numerics;
-using shared_code;
 
 // PRQA S 3060 EOF
 namespace magflux_6000_Met_

@@ -59,7 +59,7 @@ namespace JALTELIO.Device
         /// text.
         /// </summary>
         public ValueTranslateClass() : this(null, ValueType.AsValue, null) { }
-        public ValueTranslateClass(DeviceValueID tags, ValueType type, ValueTranslateInfoClass[] datas) : 
+        public ValueTranslateClass(DeviceValueID tags, ValueType type, params ValueTranslateInfoClass[] datas) : 
             this(new DeviceValueID[] { tags }, type, datas) { }
         public ValueTranslateClass(DeviceValueID tag, long[] value, string[] valueTxt)
             : this(new DeviceValueID[] { tag }, value, valueTxt) { }

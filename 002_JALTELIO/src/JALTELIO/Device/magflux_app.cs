@@ -3,8 +3,7 @@ using System.Linq;
 using JALTELIO.Device.Description.MagFlux6000;
 using static JALTELIO.Device.Description.MagFlux6000.MsgValueDescription;
 using dev_id = JALTELIO.Device.Value.DeviceValueID;
-using app_ext_regs = JALTELIO.Device.magflux_6000_APP_EXT_.APP_EXT_RegListClass;
-using shared_code.HardwareCommunicationThread;
+using app_ext_regs = magflux_6000_APP_EXT_.APP_EXT_RegListClass;
 using JALTELIO.Communication;
 
 namespace JALTELIO.Device

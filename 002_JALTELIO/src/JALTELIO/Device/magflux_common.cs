@@ -6,7 +6,6 @@ using System.Numerics;
 using System.Threading;
 using System.Threading.Tasks;
 using JALTELIO.Base;
-using JALTELIO.Computer;
 using JALTELIO.Communication;
 using JALTELIO.Device;
 using JALTELIO.Device.Description;

@@ -22,8 +22,8 @@ namespace JALTELIO.Device.Value
                 case ValueDataType.U8:
                 case ValueDataType.Bool:
                 case ValueDataType.U16:
-                case ValueDataType.U16DORDEREX_SN:
-                case ValueDataType.U16DORDEREX_BRAND_ID:
+                case ValueDataType.U16MJK_SN:
+                case ValueDataType.U16MJK_BRAND_ID:
                 case ValueDataType.B16:
                 case ValueDataType.S16:
                 case ValueDataType.U16TEXTID:
@@ -31,7 +31,7 @@ namespace JALTELIO.Device.Value
                 case ValueDataType.U16UNITGROUP:
                 case ValueDataType.B32:
                 case ValueDataType.U32:
-                case ValueDataType.U32DORDEREX_SN:
+                case ValueDataType.U32MJK_SN:
                 case ValueDataType.S32:
                 case ValueDataType.F32:
                 case ValueDataType.U32TIME_Y2000:  
@@ -93,8 +93,8 @@ namespace JALTELIO.Device.Value
                 case ValueDataType.U8: 
                 case ValueDataType.Bool:              
                 case ValueDataType.U16:
-                case ValueDataType.U16DORDEREX_SN:
-                case ValueDataType.U16DORDEREX_BRAND_ID:                    
+                case ValueDataType.U16MJK_SN:
+                case ValueDataType.U16MJK_BRAND_ID:                    
                 case ValueDataType.B16:
                 case ValueDataType.S16:
                 case ValueDataType.U16TEXTID:              
@@ -103,7 +103,7 @@ namespace JALTELIO.Device.Value
                     return 1;
                 case ValueDataType.B32:
                 case ValueDataType.U32:
-                case ValueDataType.U32DORDEREX_SN:
+                case ValueDataType.U32MJK_SN:
                 case ValueDataType.S32:
                 case ValueDataType.F32:
 

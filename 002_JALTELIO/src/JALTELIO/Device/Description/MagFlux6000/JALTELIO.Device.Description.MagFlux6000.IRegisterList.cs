@@ -1,5 +1,4 @@
 using JALTELIO.Device.Value;
-using JALTELIO.Device.UnitConvert;
 
 namespace JALTELIO.Device.Description.MagFlux6000
 {

@@ -1,7 +1,6 @@
 using JALTELIO.Communication;
 using JALTELIO.Communication.ValueEncoders;
 using JALTELIO.Device.Value;
-using JALTELIO.Device.UnitConvert;
 
 
 namespace JALTELIO.Device.Description.MagFlux6000

@@ -25,14 +25,14 @@ namespace JALTELIO.Device.Description.MagFlux6000
 
         internal string Info { get; private set; }
 
-        internal MsgValueDescription(DeviceValueID id, string name, int md_adr, ValueDataType datatype, ValueRW_Type rw, string info)
+        internal MsgValueDescription(DeviceValueID ValueID, string ValueName, int RegStart, ValueDataType RegType, ValueRW_Type ValueAccess, string Desc)
         {
-            this.ID = id;
-            this.Name = name;
-            this.MD_adr = md_adr;
-            this.Datatype = datatype;
-            this.RW = rw;
-            this.Info = StringTools.ReplaceTagNewLineTag(info);
+            this.ID = ValueID;
+            this.Name = ValueName;
+            this.MD_adr = RegStart;
+            this.Datatype = RegType;
+            this.RW = ValueAccess;
+            this.Info = StringTools.ReplaceTagNewLineTag(Desc);
         }
         /// <summary>
         /// Name defaults to the ID text. The block read and write treat equal Names as the same
@@ -244,7 +244,7 @@ namespace JALTELIO.Communication
         /// Always returns a result. On failure IsOkay is false and Data keeps the passed retValue,
         /// which therefore serves as the fallback value.
         /// </summary>
-        internal ModbusDataResult<T> Read<T>(int device_id, MsgValueDescription dv, T retValue) where T : IComparable, IFormattable, IComparable<T>, IEquatable<T>
+        internal ModbusDataResult<T> Read<T>(int device_id, MsgValueDescription dv, T retValue = default) where T : IComparable, IFormattable, IComparable<T>, IEquatable<T>
         {
             ModbusDataResult<T> retValueIs = null;
             try
