@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -43,6 +44,38 @@ namespace JALTELIO.Tests
             foreach (var option in deviceOptions) start.ArgumentList.Add(option);
             _Device = Process.Start(start);
             Assert.Contains("ready", _Device.StandardOutput.ReadLine());
+        }
+
+        /// <summary>
+        /// The stand-in options that put a value of one or more registers at an address, least
+        /// significant word first as the meter holds it.
+        /// </summary>
+        public static string[] Set(int address, ulong value, int words = 1)
+        {
+            var options = new List<string>();
+            for (int word = 0; word < words; word++, value >>= 16)
+            {
+                options.Add("--set");
+                options.Add($"{address + word}={value & 0xFFFF}");
+            }
+            return options.ToArray();
+        }
+
+        public static string[] SetF32(int address, float value)
+        {
+            return Set(address, BitConverter.SingleToUInt32Bits(value), 2);
+        }
+
+        /// <summary>
+        /// Waits up to 10 s for the background polling to bring the condition about.
+        /// </summary>
+        public static bool Eventually(Func<bool> condition)
+        {
+            for (var end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(200))
+            {
+                if (condition()) return true;
+            }
+            return false;
         }
 
         /// <summary>

@@ -24,10 +24,10 @@ namespace JALTELIO.Base.Files
         public event EventHandler OnErrorIsAdded;
 
         /// <summary>
-        /// Both counters start at -1, so the first logged entry brings them to 0.
+        /// Both counters start at 0, so the first logged entry brings them to 1.
         /// </summary>
-        private int _LogCountErrors = -1;
-        private int _LogCountTotal = -1;
+        private int _LogCountErrors = 0;
+        private int _LogCountTotal = 0;
         /// <summary>
         /// In-memory history for GetLatestLogs, holding at most 100 entries.
         /// </summary>
@@ -325,7 +325,7 @@ namespace JALTELIO.Base.Files
         {
             try
             {
-                System.Diagnostics.Process.Start(LogFilePath);
+                System.Diagnostics.Process.Start(new ProcessStartInfo(LogFilePath) { UseShellExecute = true });
             }
             catch (Exception e)
             {

@@ -69,7 +69,7 @@ namespace JALTELIO.Device
         {
             if (_logger != null)
             {
-                _logger.GetLatestLogs(from);
+                return _logger.GetLatestLogs(from);
             }
             return new List<LogMessage>();
         }

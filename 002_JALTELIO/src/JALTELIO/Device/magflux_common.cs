@@ -1362,7 +1362,7 @@ namespace JALTELIO.Device
                 if (data != null)
                 {
                     uint primary = (uint)(data >> 24);
-                    uint major = (uint)(data >> 16) & 0xFFFF;
+                    uint major = (uint)(data >> 16) & 0xFF;
                     uint minor = (uint)(data >> 0) & 0xFFFF;
 
                     value_out = String.Format("{0}.{1}.{2}", primary, major, minor);
@@ -1944,12 +1944,11 @@ namespace JALTELIO.Device
                 if (
                     GetDeviceHealthy() == false &&
                     GetElectrodeBoardCorrectionFactor(out float curr)
-                    && curr == 1
+                    && curr != 1
                     )
                 {
-                    // Reached only when the device is unhealthy and the factor is already 1.
-                    // Because a factor of 1 is always rewritten, this forces one Enter, write,
-                    // Confirm cycle with the same value.
+                    // Reached only when the device is unhealthy and the factor is not 1: it is
+                    // reset to 1 with one Enter, write, Confirm cycle.
                     wasHealthyNot = true;
                     float factor = 1;
                     string msg = $"Set Electrode board correction to {factor} (No correction) to avoid self test failing";
@@ -1994,11 +1993,11 @@ namespace JALTELIO.Device
                 }
 
 
-                // The sensor serial number is parsed as Int32 here. The mock value "0" always
+                // The sensor serial number is the UInt64 it is written as. The mock value "0" always
                 // leads to the write.
                 if (
                     GetSensorSerialNo(out string curr_val_sn) &&
-                    Int32.Parse(curr_val_sn) <= 0
+                    UInt64.Parse(curr_val_sn) <= 0
                     )
                 {
                     wasHealthyNot = true;

@@ -529,8 +529,8 @@ namespace JALTELIO.Communication.ValueEncoders
         }
 
         /// <summary>
-        /// Builds the value and type text for log and error messages. Any failure, such as GetType
-        /// on a null value, is caught, so this method never throws.
+        /// Builds the value and type text for log and error messages; a null value gets its own
+        /// text. Any failure is caught, so this method never throws.
         /// </summary>
         private static string MakeCorrectTypeValueInfoText(object value, ValueDataType correctTypeTag, Type typeUsedForCast)
         {
@@ -538,7 +538,7 @@ namespace JALTELIO.Communication.ValueEncoders
 
             try
             {
-                if (valueAndType == null)
+                if (value == null)
                 {
                     valueAndType += " Value= IS NULL and not possible to correct!";
                 }

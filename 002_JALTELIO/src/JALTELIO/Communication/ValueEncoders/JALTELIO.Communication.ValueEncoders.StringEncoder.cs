@@ -17,6 +17,7 @@ namespace JALTELIO.Communication.ValueEncoders
         {
             try
             {
+                Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
                 return Encoding.GetEncoding("Windows-1252");
             }
             catch (Exception e)   

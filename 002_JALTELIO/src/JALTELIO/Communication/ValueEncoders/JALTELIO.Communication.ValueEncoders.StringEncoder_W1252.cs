@@ -15,6 +15,7 @@ namespace JALTELIO.Communication.ValueEncoders
         /// </summary>
         internal static Encoding GetDefaultEncoding()
         {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             return Encoding.GetEncoding(1252);
         }
         static Encoding s_Win1252 = GetDefaultEncoding();
