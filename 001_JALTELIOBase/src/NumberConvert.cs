@@ -276,10 +276,10 @@ namespace JALTELIO.Base
 				return ValueAsStr;
 
 			ValueAsStr = ValueAsStr.Trim();
-			// When the length is already a multiple of 4, four more zeros are added, so "1010"
-			// becomes "0000 1010".
-			int nbr2padLeft = ValueAsStr.Length % 4;
-			ValueAsStr = ValueAsStr.PadLeft(ValueAsStr.Length + 4 - nbr2padLeft, '0');
+			// Pads to the next multiple of 4 digits, so "11111" becomes "0001 1111" and "1010"
+			// stays "1010".
+			int nbr2padLeft = (4 - ValueAsStr.Length % 4) % 4;
+			ValueAsStr = ValueAsStr.PadLeft(ValueAsStr.Length + nbr2padLeft, '0');
 			// A space is inserted after every group of 4 digits, and the final Trim drops the
 			// trailing one.
 			return System.Text.RegularExpressions.Regex.Replace(ValueAsStr.Trim(), "(.{4})", "$1 ").Trim();
@@ -313,8 +313,8 @@ namespace JALTELIO.Base
 		{
 			try
 			{
-				// Only the low 32 bits take part, because of the uint cast.
-				return DoAutoPadLeft(UnsignedDecimalToBase((uint)value, 2));
+				// All 64 bits take part, as in the ulong overload.
+				return DoAutoPadLeft(UnsignedDecimalToBase((ulong)value, 2));
 			}
 			catch
 			{
@@ -422,7 +422,7 @@ namespace JALTELIO.Base
 		#region signed number to hex string
 		public static string ToHex(this short value, bool Add_0x)
 		{
-			return ((int)value).DecimalToHex(4, Add_0x);
+			return ((uint)(ushort)value).UnsignedDecimalToHex(4, Add_0x);
 		}
 		public static string ToHex(this ushort value, bool Add_0x)
 		{
@@ -520,6 +520,8 @@ namespace JALTELIO.Base
 			ulong DecConvert;
 			ulong power = 1;
 			string cNumBase = "";
+			// Upper case is needed because the letter lookup only matches 'A' to 'F'.
+			sBase = sBase.ToUpper();
 			if (numbase > base10)
 			{
 				for (int i = 0; i < cHexa.Length; i++)

@@ -72,7 +72,7 @@ namespace JALTELIO.Device
 			new UnitData().Set(UnitIDType.KilogramsPerCubicMeter,	"kg/m³",	UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1,UnitIDType.KilogramsPerCubicMeter)),
 			new UnitData().Set(UnitIDType.KilogramsPerLiter,"kg/L",    UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1000,UnitIDType.KilogramsPerCubicMeter)),
 			new UnitData().Set(UnitIDType.MicrogramsPerLiter,"μg/L",    UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(0.000001,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.PoundsPerCubicFoot,"Pound/lb³",   UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(16.0184632652026,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.PoundsPerCubicFoot,"Pound/ft³",   UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(16.0184632652026,UnitIDType.KilogramsPerCubicMeter)),
 			new UnitData().Set(UnitIDType.PoundsPerCubicInch,"Pound/in³",   UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(27679.904710191,UnitIDType.KilogramsPerCubicMeter)),
 			new UnitData().Set(UnitIDType.PoundsPerGallon,   "Pound/Gal(US)",  UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(119.826433807159,UnitIDType.KilogramsPerCubicMeter)),
 
@@ -136,7 +136,7 @@ namespace JALTELIO.Device
 			new UnitData().Set(UnitIDType.GallonsPerMinute,		UnitIDTypeFunction.ToTxt(UnitIDType.GallonsPerMinute),	        "gal/min(US)",	UnitGroupIDType.Volumetric,                     new UnitConvertFactorClass(6.30901963999996e-05,UnitIDType.CubicMetersPerSecond)),
 			new UnitData().Set(UnitIDType.GallonsPerSecond,		UnitIDTypeFunction.ToTxt(UnitIDType.GallonsPerSecond),	        "gal/s(US)",	UnitGroupIDType.Volumetric,                     new UnitConvertFactorClass(0.00378541178400213,UnitIDType.CubicMetersPerSecond)),
 			
-            new UnitData().Set(UnitIDType.DORDEREX_MegaLitresPerDay,  "ML/day", UnitGroupIDType.Volumetric,             new UnitConvertFactorClass(11.574074074074073, UnitIDType.CubicMetersPerSecond)),
+            new UnitData().Set(UnitIDType.DORDEREX_MegaLitresPerDay,  "ML/day", UnitGroupIDType.Volumetric,             new UnitConvertFactorClass(1000.0/(24.0*3600.0), UnitIDType.CubicMetersPerSecond)),
             
             new UnitData().Set(UnitIDType.CubicMeterPerHour,	    "m³/h",	        UnitGroupIDType.Volumetric,                     new UnitConvertFactorClass(1.0/(3600.0),UnitIDType.CubicMetersPerSecond)),
 			new UnitData().Set(UnitIDType.CubicMetersPerDay,	    "m³/day",	    UnitGroupIDType.Volumetric,                     new UnitConvertFactorClass(1.0/(24.0*3600.0),UnitIDType.CubicMetersPerSecond)),
