@@ -6,7 +6,8 @@ namespace JALTELIO.Base
 {
 
     /// <summary>
-    /// Logger and user folder paths shared by all tools; every path ends with a backslash.
+    /// Logger and user folder paths shared by all tools; every path ends with the directory
+    /// separator.
     /// </summary>
     public static class AppConstCommon
     {
@@ -23,23 +24,23 @@ namespace JALTELIO.Base
         public static string ProgramsUserFolderRootPath()
         {
             // The folder sits under the user's Documents folder.
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DORDEREX Automation\\");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DORDEREX Automation" + Path.DirectorySeparatorChar);
         }
 
         public static string ProgramUserFolderRootPath()
         {
             // With an empty assembly name this resolves to the common root folder itself.
-            return Path.Combine(ProgramsUserFolderRootPath(), AppConst.ProductMainDORDEREXNo() + "\\");
+            return Path.Combine(ProgramsUserFolderRootPath(), AppConst.ProductMainDORDEREXNo() + Path.DirectorySeparatorChar);
         }
 
         public static string UserFileSavePath()
         {
-            return Path.Combine(ProgramsUserFolderRootPath(), "- UserFileSave\\");
+            return Path.Combine(ProgramsUserFolderRootPath(), "- UserFileSave" + Path.DirectorySeparatorChar);
         }
 
         public static string UserFileSettingsPath()
         {
-            return Path.Combine(ProgramUserFolderRootPath(), "UserSettings\\");
+            return Path.Combine(ProgramUserFolderRootPath(), "UserSettings" + Path.DirectorySeparatorChar);
         }
 
         public static void CreateStandardUserFolders()

@@ -1,4 +1,5 @@
 using System;
+using JALTELIO.Base;
 using Xunit;
 
 namespace JALTELIO.Tests
@@ -33,11 +34,13 @@ namespace JALTELIO.Tests
         }
 
         [Fact]
-        public void Connect_where_nothing_answers_gives_null()
+        public void Connect_where_nothing_answers_gives_null_and_logs_it_in_the_program_log()
         {
             using (var silent = MeterStandIn.Silent())
             {
                 Assert.Null(new MagFluxAPI().Connect(silent.Port));
+                // An entry is kept only once it is written to the program log file.
+                Assert.Contains(AppConstCommon.Logger.GetLatestLogs(), log => log.Info.Contains("No data received"));
             }
         }
 

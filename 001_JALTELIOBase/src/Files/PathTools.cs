@@ -6,8 +6,8 @@ using System.IO;
 namespace JALTELIO.Base.Files
 {
     /// <summary>
-    /// Static helpers for shortening, combining and creating Windows folder paths, split on
-    /// backslashes only.
+    /// Static helpers for shortening, combining and creating Windows folder paths; shortening and
+    /// combining split on backslashes only.
     /// </summary>
     public class PathTools
     {
@@ -85,7 +85,8 @@ namespace JALTELIO.Base.Files
         {
             try
             {
-                // A path with no backslash throws in GetDirPath and is reported here as failure.
+                // A path with no directory separator throws in GetDirPath and is reported here as
+                // failure.
                 return PathTools.CreateDirPath(GetDirPath(pathForFile));
             }
             catch { return true; }
@@ -112,10 +113,10 @@ namespace JALTELIO.Base.Files
         /// <returns></returns>
         public static string GetDirPath(string filePath)
         {
-            // Cuts at the last backslash, so a path without one throws. The index comes from the
-            // trimmed text but the cut is on the untrimmed text, so leading spaces move the cut
-            // point.
-            return filePath.Remove(filePath.Trim().LastIndexOf("\\"));
+            // Cuts at the last directory separator (a backslash on Windows), so a path without one
+            // throws. The index comes from the trimmed text but the cut is on the untrimmed text, so
+            // leading spaces move the cut point.
+            return filePath.Remove(filePath.Trim().LastIndexOf(Path.DirectorySeparatorChar));
         }
     }
 
