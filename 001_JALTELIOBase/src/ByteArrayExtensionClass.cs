@@ -49,9 +49,8 @@ namespace JALTELIO.Base
             try
             {
                 byte[] ret = new byte[fromIndex];
-                // ret.Length always equals fromIndex, so this early return never triggers; a
-                // fromIndex past the end throws during the copy.
-                if (ret.Length < fromIndex) return from;
+                // A fromIndex past the end gives the source array back.
+                if (from.Length < fromIndex) return from;
                 Array.Copy(from, 0, ret, 0, fromIndex);
                 return ret;
             }

@@ -57,7 +57,7 @@ namespace JALTELIO.Base
             return "";
         }
 
-        public static string ToFuncText(bool isError, string className, string functionName) => (isError ? "Error in class" : "Class ") + $"{className} and func. {functionName}";
+        public static string ToFuncText(bool isError, string className, string functionName) => (isError ? "Error in class " : "Class ") + $"{className} and func. {functionName}";
 
         public static string ToInitText(bool isError, string className) => (isError ? "Error in init of " : "Init of ") + $"{className}";
 

@@ -57,11 +57,11 @@ namespace JALTELIO.Base
 				// 11" yields bytes 10 and 11, not 2 and 3.
 				bool assumeOnlyBin = new Regex("^[01 ]+$").IsMatch(byteValues);
 				bool assumeOnlyHex = new Regex("^[0-9a-f ]+$").IsMatch(byteValues);
-				// Hex is chosen when a hex tag is present, or when every character is a hex digit
-				// and at least one of them is not 0 or 1.
+				// Hex is chosen when a hex tag is present, or when every character is a hex digit,
+				// at least one of them is not 0 or 1 and the text is not "0b"-tagged binary.
 				if (!string.IsNullOrEmpty(byteValues) &&
 						((byteValues.Contains(tagEndHex) || byteValues.Contains(tagFrontHex))
-							|| (assumeOnlyHex && !assumeOnlyBin)
+							|| (assumeOnlyHex && !assumeOnlyBin && !new Regex("^(" + tagFrontBin + "[01]+ *)+$").IsMatch(byteValues))
 						))
 				{
 					// Only the "hex" end tag is removed here. A leading "0x" stays and is stripped
@@ -327,8 +327,7 @@ namespace JALTELIO.Base
 			try
 			{
 				string txt =  UnsignedDecimalToBase(value, 2);
-				// UnsignedDecimalToBase returns an empty string for zero. This keeps a visible
-				// "0".
+				// Keeps a visible "0" for an empty text.
 				if (txt.Length == 0)
 					txt = txt + "0";
 
@@ -500,8 +499,8 @@ namespace JALTELIO.Base
 						x = x + ai.GetValue(i);
 					}
 				}
-				// Removes the unused leading slots. For zero every slot is 0, so the result is "".
-				return x.TrimStart('0');
+				// Removes the unused leading slots; zero keeps one "0".
+				return x.TrimStart('0').PadLeft(1, '0');
 			}
 			catch
 			{
@@ -677,8 +676,8 @@ namespace JALTELIO.Base
 		public static ulong SwapWord(this ulong value)
 		{
 			// Exchanges the low 16-bit word with the next word up, e.g. 0x12345678 becomes
-			// 0x56781234.
-			return (value >> 16) | ((value & 0xFFFF) << 16);
+			// 0x56781234; the upper 32 bits stay.
+			return (value & 0xFFFFFFFF00000000UL) | ((value >> 16) & 0xFFFF) | ((value & 0xFFFF) << 16);
 		}
 
 		public static ulong Shift_1_Left(int bit_number_0_to_x)
@@ -694,9 +693,9 @@ namespace JALTELIO.Base
 		public static ulong Or_1_bit(ulong value, int bit_number_0_to_x)
 		{
 			if (bit_number_0_to_x <= 31)
-				return value & (uint)(1 << bit_number_0_to_x);
+				return value | (uint)(1 << bit_number_0_to_x);
 			else if (bit_number_0_to_x <= 63)
-				return (uint)((int)((uint)(value / 0x100000000UL)) & (1 << (bit_number_0_to_x - 32))) * 0x100000000UL;
+				return value | (uint)(1 << (bit_number_0_to_x - 32)) * 0x100000000UL;
 			else
 				throw new InvalidDataException("Will not support more than 64bits shift");
 		}

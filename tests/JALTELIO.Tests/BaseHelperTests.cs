@@ -22,6 +22,7 @@ namespace JALTELIO.Tests
             Assert.Equal(new byte[] { 10, 11 }, "10 11".ValuesToBytes());                      // only 0 and 1: decimal
             Assert.Equal(new byte[] { 255, 0x2C, 0x01 }, "decimal 255, 300".ValuesToBytes());  // above 255: little-endian
             Assert.Equal(new byte[] { 5 }, "binary 0101".ValuesToBytes());
+            Assert.Equal(new byte[] { 5 }, "0b0101".ValuesToBytes());
             Assert.Null("0xZZ".ValuesToBytes());
 
             Assert.Equal("0x0A", ((byte)10).ToHex(true));
@@ -37,6 +38,8 @@ namespace JALTELIO.Tests
             Assert.Equal("0001 1111", 0x1FUL.ToUnsignedBin(false, false));
             Assert.Equal("0b00000101", 5u.ToUnsignedBin(true));
             Assert.Equal("11", NumberConvert.UnsignedDecimalToBin("3"));
+            Assert.Equal("0", NumberConvert.UnsignedDecimalToBin("0"));
+            Assert.Equal(0x11UL, NumberConvert.Or_1_bit(0x10, 0));
             Assert.Equal("1" + new string('0', 31) + "1", 0x1_0000_0001L.ToUnsignedBin().TrimStart('0'));
         }
 

@@ -349,11 +349,10 @@ namespace JALTELIO.Base.Config
             {
                 try
                 {
-                    // On failure this falls back to Even parity, not None, which is the
-                    // constructor's default.
+                    // On failure this falls back to None, the constructor's default.
                     _Parity = (Parity)Enum.Parse(typeof(Parity), value);
                 }
-                catch { _Parity = Parity.Even; }
+                catch { _Parity = Parity.None; }
             }
         }
 

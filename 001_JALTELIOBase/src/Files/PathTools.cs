@@ -102,7 +102,7 @@ namespace JALTELIO.Base.Files
         {
             // Drops one trailing backslash after trimming, so Path.Combine does not see a doubled
             // separator.
-            dirPath = dirPath.Trim().EndsWith("\\") ? dirPath.Trim().Remove(dirPath.LastIndexOf("\\")) : dirPath.Trim();
+            dirPath = dirPath.Trim().EndsWith("\\") ? dirPath.Trim().Remove(dirPath.Trim().LastIndexOf("\\")) : dirPath.Trim();
             return Path.Combine(dirPath, subFilePath.Trim());
         }
 

@@ -124,8 +124,7 @@ namespace JALTELIO.Device
                             foreach (var item in Datas)
                             {
                                 
-                                // A nonzero result from Or_1_bit is taken as the bit being set.
-                                bool value8 = NumberConvert.Or_1_bit((ulong)value, (int)item.Value)!=0;
+                                bool value8 = ((ulong)value & NumberConvert.Shift_1_Left((int)item.Value)) != 0;
                                 // With onlyActive only set bits are listed; bits without an entry
                                 // in Datas are never listed.
                                 if(!onlyActive || value8 == true)
