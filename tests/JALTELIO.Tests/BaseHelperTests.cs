@@ -125,16 +125,18 @@ namespace JALTELIO.Tests
             Assert.Equal(UnitGroupIDType.Volumetric, UnitClass.UnitIDToGroup(UnitIDType.CubicMeterPerHour));
             Assert.Equal(UnitGroupIDType.None, UnitClass.UnitIDToGroup((UnitIDType)99999));
             Assert.Equal(new[] { UnitIDType.DegreesCelsius, UnitIDType.DegreesFahrenheit }, UnitClass.GroupUnitIDs(UnitGroupIDType.Temperature));
+            Assert.DoesNotContain(UnitIDType.KilogramsPerCubicMeter, UnitClass.GroupUnitIDs(UnitGroupIDType.MassFlow));
         }
 
         [Fact]
         public void ValueTranslate_as_value_gives_the_text_of_a_value_and_a_range()
         {
             var table = new ValueTranslateClass(DeviceValueID.FlangeType, ValueTranslateClass.ValueType.AsValue,
-                VTInfoInit.SetValue(0, "Unknown"), VTInfoInit.SetRange(10, 13, "Port {-1}"));
+                VTInfoInit.SetValue(0, "Unknown"), VTInfoInit.SetRange(10, 13, "Port {-1}"), VTInfoInit.SetRange(20, 45, "Line {-A}"));
 
             Assert.Equal(new[] { "Unknown" }, table.DataTransValue(0));
             Assert.Equal(new[] { "Port 3" }, table.DataTransValue(12));
+            Assert.Equal(new[] { "Line C" }, table.DataTransValue(22));
             Assert.Equal(new[] { "7" }, table.DataTransValue(7));
             Assert.Equal(new[] { "Port 1" }, table.DataTransValue("10"));
             Assert.Equal(new[] { "?(x)" }, table.DataTransValue("x"));
@@ -182,6 +184,7 @@ namespace JALTELIO.Tests
             Assert.True(new SoftwareClass(12, 5) < new SoftwareClass(12, 6));
             Assert.True(new SoftwareClass(13, 0) > new SoftwareClass(12, 6));
             Assert.True(new SoftwareClass(12) <= new SoftwareClass(12, 0));
+            Assert.Single(new[] { new SoftwareClass(12), new SoftwareClass(12, 0) }.Distinct());
             Assert.False(new SoftwareClass(11, 9) >= new SoftwareClass(12, 0));
         }
 

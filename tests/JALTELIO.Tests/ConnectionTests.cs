@@ -36,11 +36,15 @@ namespace JALTELIO.Tests
         [Fact]
         public void Connect_where_nothing_answers_gives_null_and_logs_it_in_the_program_log()
         {
-            using (var silent = MeterStandIn.Silent())
+            using (var meter = new MeterStandIn(63))
             {
-                Assert.Null(new MagFluxAPI().Connect(silent.Port));
+                var device = new MagFluxAPI().Connect(meter.Port);
+
+                // Nothing answers at ID 2 on the port that the meter at ID 1 uses.
+                Assert.Null(new MagFluxAPI().Connect(meter.Port, 2));
                 // An entry is kept only once it is written to the program log file.
                 Assert.Contains(AppConstCommon.Logger.GetLatestLogs(), log => log.Info.Contains("No data received"));
+                Assert.True(device.IsConnected());
             }
         }
 
@@ -48,10 +52,13 @@ namespace JALTELIO.Tests
         public void Ping_is_true_for_a_meter_and_false_where_nothing_answers()
         {
             using (var meter = new MeterStandIn(60))
-            using (var silent = MeterStandIn.Silent())
             {
-                Assert.True(new MagFluxAPI().Ping(meter.Port));
-                Assert.False(new MagFluxAPI().Ping(silent.Port));
+                var api = new MagFluxAPI();
+                Assert.True(api.Ping(meter.Port));
+
+                var device = api.Connect(meter.Port);
+                Assert.False(api.Ping(meter.Port, 2));
+                Assert.True(device.IsConnected());
             }
         }
 

@@ -115,7 +115,10 @@ namespace JALTELIO
 
             if (null != dut)
                 dut.CloseConnection();
-            if (null != dut_coms)
+            // The failed device closed the port; devices already registered on it get it opened again.
+            if (devices.Any(dev => dev.GetComSetting().PortAsTxt == comport))
+                dut_coms.Open();
+            else if (null != dut_coms)
                 dut_coms.CloseConnection();
 
             return false;
@@ -214,6 +217,9 @@ namespace JALTELIO
                 dut_coms = new ModbusCom(comport, baudRate, parity, 1);
                 okay &= dut.Ping(dut_coms, id);
             }
+            // The ping closed the port; devices registered on it get it opened again.
+            if (devices.Any(dev => dev.GetComSetting().PortAsTxt == comport))
+                dut_coms.Open();
             return okay;
         }
 

@@ -179,7 +179,7 @@ namespace magflux_6000_APP_EXT_
 				new ValueTranslateClass(DeviceValueID.MET_Std_PCBA_PDS_Status       , ValueTranslateClass.ValueType.AsBitNo   , VTInfoInit.SetValue(0, "PDS Protected") , VTInfoInit.SetValue(1, "PDS protect in progress") , VTInfoInit.SetValue(2, "PDS protect invalid") , VTInfoInit.SetValue(3, "PDS not complete") , VTInfoInit.SetValue(4, "Back on Stock lock protected" )),
                 new ValueTranslateClass(DeviceValueID.MET_Std_PCBA_PDS_Ctrl         , ValueTranslateClass.ValueType.AsValue   , VTInfoInit.SetValue(0x0000     , "0x000 Default read") , VTInfoInit.SetValue( 0xaffa    , "0xa55a Test wrong protect code") , VTInfoInit.SetValue(0x5aa5, "0x5aa5 Protect now PDS write after will fail") ),
 
-                new ValueTranslateClass(DeviceValueID.MET_SecurityLoginStatus     ,      ValueTranslateClass.ValueType.AsBitNo, VTInfoInit.SetValue(0x00000000, "Not logged in" ) , VTInfoInit.SetValue(0x00000001, "Logged in" ) ),
+                new ValueTranslateClass(DeviceValueID.MET_SecurityLoginStatus     ,      ValueTranslateClass.ValueType.AsValue, VTInfoInit.SetValue(0x00000000, "Not logged in" ) , VTInfoInit.SetValue(0x00000001, "Logged in" ) ),
 				new ValueTranslateClass(DeviceValueID.MET_low_flow_cut_off_Configuration,      ValueTranslateClass.ValueType.AsBitNo, VTInfoInit.SetValue(0x00000000, "Forward low flow cut off enabled" ) , VTInfoInit.SetValue(0x00000001, "Reverse low flow cut off enabled" ) ),
 
 				new ValueTranslateClass(DeviceValueID.MET_ExtAdc_CalibCtrl     ,      ValueTranslateClass.ValueType.AsValue, VTInfoInit.SetValue(0x00000001, "Enter calibration mode" ) , VTInfoInit.SetValue(0x00000002, "Confirm calibration" ) , VTInfoInit.SetValue(0x00000003, "Abort calibration" ) ),

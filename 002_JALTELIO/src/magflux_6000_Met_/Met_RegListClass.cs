@@ -120,7 +120,7 @@ namespace magflux_6000_Met_
             }), 
             
             
-             new JALTELIO.Device.ValueTranslateClass(JALTELIO.Device.Value.DeviceValueID.SecurityLoginStatus , JALTELIO.Device.ValueTranslateClass.ValueType.AsBitNo, new JALTELIO.Device.ValueTranslateInfoClass[]
+             new JALTELIO.Device.ValueTranslateClass(JALTELIO.Device.Value.DeviceValueID.SecurityLoginStatus , JALTELIO.Device.ValueTranslateClass.ValueType.AsValue, new JALTELIO.Device.ValueTranslateInfoClass[]
             { 
                 JALTELIO.Device.VTInfoInit.SetValue(0 , "Not logged in"), 
                 JALTELIO.Device.VTInfoInit.SetValue(1 , "Logged in") 

@@ -216,9 +216,9 @@ namespace JALTELIO.Communication
                     }  
                     else  
                     {  
-                        // The register count is bytes/2, so a 1-byte request is raised to 2 to ask
-                        // for one register instead of zero.
-                        dataByteSize = dataByteSize == 1 ? 2: dataByteSize;  
+                        // The register count is bytes/2, so an odd byte count is raised by one to ask
+                        // for the register that holds its last byte.
+                        dataByteSize = dataByteSize + dataByteSize % 2;  
                         // 0        ComID  
                         // 1        Func  
                         // 2        start adr high  
@@ -247,7 +247,9 @@ namespace JALTELIO.Communication
                 if (func_no == FunctionNumber.Write_No16 || func_no == FunctionNumber.Write_No15)  
                 {  
                     dataByteSize = writeData.Length;  
-                    dataByteSize = dataByteSize == 1 ? 2: dataByteSize;  
+                    // An odd length is filled up with a zero byte to whole registers.
+                    dataByteSize = dataByteSize + dataByteSize % 2;  
+                    Array.Resize(ref writeData, dataByteSize);  
                     // 7 header bytes (ID, function, address high/low, register count high/low,
                     // byte count), the data, then 2 CRC bytes; 4 data bytes give 13.
                     send_data = new Byte[7 + dataByteSize + 2];  

@@ -32,6 +32,7 @@ namespace JALTELIO.Device
         Work = 23,
         Power = 24,
         Special = 25,
+        Density = 26,
     }
 
     /// <summary>

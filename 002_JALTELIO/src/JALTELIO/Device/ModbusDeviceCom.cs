@@ -113,7 +113,7 @@ namespace JALTELIO.Device
             }
             catch (Exception ex)
             {
-                _logger.AddFuncLog(true, this.ToString(), "CloseConnection", "Fail to close connection", ex);
+                _logger?.AddFuncLog(true, this.ToString(), "CloseConnection", "Fail to close connection", ex);
             }
             return false;
         }
@@ -131,7 +131,7 @@ namespace JALTELIO.Device
             }
             catch (Exception ex)
             {
-                _logger.AddFuncLog(true, this.ToString(), "CloseConnection", "Fail to close connection", ex);
+                _logger?.AddFuncLog(true, this.ToString(), "CloseConnection", "Fail to close connection", ex);
             }
             return false;
         }
@@ -151,12 +151,13 @@ namespace JALTELIO.Device
             }
             catch (Exception ex)
             {
-                _logger.AddFuncLog(true, this.ToString(), "Connect", "Fail to open connection", ex);
+                _logger?.AddFuncLog(true, this.ToString(), "Connect", "Fail to open connection", ex);
             }
             return false;
         }
 
         Timer _BackgroundCheckingTimer = null;                                       // timer to poll device at intervals;
+        readonly object _BackgroundCheckingLock = new object();
         /// <summary>
         /// Any existing timer is stopped first, so only one timer polls at a time.
         /// </summary>
@@ -172,6 +173,7 @@ namespace JALTELIO.Device
 
         protected void StopBackgroundChecking()
         {
+            lock (_BackgroundCheckingLock)
             if (_BackgroundCheckingTimer != null)
             {
                 _BackgroundCheckingTimer.Stop();
@@ -187,6 +189,7 @@ namespace JALTELIO.Device
         /// </summary>
         private void HandleBackgroundChecking()
         {
+            lock (_BackgroundCheckingLock)
             if (_BackgroundCheckingTimer != null)
             {
                 _BackgroundCheckingTimer.Stop();
@@ -197,6 +200,7 @@ namespace JALTELIO.Device
             }
             catch (Exception ex)
             { }
+            lock (_BackgroundCheckingLock)
             if (_BackgroundCheckingTimer != null)
             {
                 _BackgroundCheckingTimer.Start();

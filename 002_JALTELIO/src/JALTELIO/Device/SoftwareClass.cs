@@ -196,7 +196,8 @@ namespace JALTELIO.Device
         #region Equals and GetHashCode implementation
         public override int GetHashCode()
         {
-            return this.MainNo ^ this.SubNo;
+            // A negative sub number hashes as 0, as == compares it.
+            return this.MainNo ^ (this.SubNo < 0 ? 0 : this.SubNo);
         }
 
         public override bool Equals(object obj)

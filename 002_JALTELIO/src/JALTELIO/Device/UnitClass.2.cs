@@ -66,15 +66,15 @@ namespace JALTELIO.Device
 			new UnitData().Set(UnitIDType.PoundsPerDay,	    "lb/day",	    UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(0.00524991168980749,UnitIDType.GramsPerSecond)),
 
 			// Density
-			new UnitData().Set(UnitIDType.GramsPerCubicCentimeter,	"g/cm³",	    	UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1000,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.DORDEREX_MilliGramsPerLiter,	"Milli Grams Per Liter",  "mg/L",  UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(0.001,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.GramsPerLiter,	"g/L",	    	UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.KilogramsPerCubicMeter,	"kg/m³",	UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.KilogramsPerLiter,"kg/L",    UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(1000,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.MicrogramsPerLiter,"μg/L",    UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(0.000001,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.PoundsPerCubicFoot,"Pound/ft³",   UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(16.0184632652026,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.PoundsPerCubicInch,"Pound/in³",   UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(27679.904710191,UnitIDType.KilogramsPerCubicMeter)),
-			new UnitData().Set(UnitIDType.PoundsPerGallon,   "Pound/Gal(US)",  UnitGroupIDType.MassFlow,              new UnitConvertFactorClass(119.826433807159,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.GramsPerCubicCentimeter,	"g/cm³",	    	UnitGroupIDType.Density,              new UnitConvertFactorClass(1000,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.DORDEREX_MilliGramsPerLiter,	"Milli Grams Per Liter",  "mg/L",  UnitGroupIDType.Density,              new UnitConvertFactorClass(0.001,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.GramsPerLiter,	"g/L",	    	UnitGroupIDType.Density,              new UnitConvertFactorClass(1,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.KilogramsPerCubicMeter,	"kg/m³",	UnitGroupIDType.Density,              new UnitConvertFactorClass(1,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.KilogramsPerLiter,"kg/L",    UnitGroupIDType.Density,              new UnitConvertFactorClass(1000,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.MicrogramsPerLiter,"μg/L",    UnitGroupIDType.Density,              new UnitConvertFactorClass(0.000001,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.PoundsPerCubicFoot,"Pound/ft³",   UnitGroupIDType.Density,              new UnitConvertFactorClass(16.0184632652026,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.PoundsPerCubicInch,"Pound/in³",   UnitGroupIDType.Density,              new UnitConvertFactorClass(27679.904710191,UnitIDType.KilogramsPerCubicMeter)),
+			new UnitData().Set(UnitIDType.PoundsPerGallon,   "Pound/Gal(US)",  UnitGroupIDType.Density,              new UnitConvertFactorClass(119.826433807159,UnitIDType.KilogramsPerCubicMeter)),
 
 			// Velocity (RPM)
 			new UnitData().Set(UnitIDType.RevolutionsPerMinute,	"r/min",  	UnitGroupIDType.RadialVelocity,              new UnitConvertFactorClass(1.0/60.0,UnitIDType.RevolutionsPerSecond)),

@@ -434,11 +434,11 @@ namespace JALTELIO.Device
                     }
                     else if (valueInfoText.Contains(trans_alfaNum))
                     {
-                        return valueInfoText.Replace(trans_alfaNum, ((ushort)(65 + (valueToTrans) % 26) + (long)i).ToString());
+                        return valueInfoText.Replace(trans_alfaNum, ((char)((ushort)(65 + (valueToTrans) % 26) + (long)i)).ToString());
                     }
                     else if (valueInfoText.Contains(trans_minus_byte))
                     {
-                        return valueInfoText.Replace(trans_minus_byte, ((ushort)(65 + ((valueToTrans - valueStart) % 26)) + (long)i).ToString());
+                        return valueInfoText.Replace(trans_minus_byte, ((char)((ushort)(65 + ((valueToTrans - valueStart) % 26)) + (long)i)).ToString());
                     }
                 }
 

@@ -92,8 +92,8 @@ namespace JALTELIO.Device
                         }
                         else
                         {
-                            // A non-numeric version string throws here. The catch below handles it
-                            // and returns false.
+                            // A non-numeric version string throws here. The catch below closes the
+                            // connection and returns false.
                             _DeviceRegisterVersion = int.Parse(mdbsVerStr);
                             // A mismatch is only a warning. The connection is kept.
                             if (_APIRegisterVersion != _DeviceRegisterVersion)
@@ -119,6 +119,7 @@ namespace JALTELIO.Device
             catch (Exception ex)
             {
                 _logger.AddFuncLog(true, ToString(), _logger.GetCurrentMethod(), "Fail to open connection", ex);
+                CloseConnection();
             }
             return false;
         }
@@ -185,6 +186,7 @@ namespace JALTELIO.Device
             }
             catch (Exception)
             {
+                bRet = false;
             }
             return bRet;
         }
@@ -265,9 +267,10 @@ namespace JALTELIO.Device
                     else
                     {
                         int current_refram;
-                        bRet = GetApplicationCntl(out current_refram);
-                        // The slave ID register is written only in APP_EXT Modbus access mode.
-                        if (bRet &&  _ApplicationCntl_APP_EXT_MODBUS_ACCESS == current_refram)
+                        // The slave ID register is written only in APP_EXT Modbus access mode;
+                        // in any other mode the change fails.
+                        bRet = GetApplicationCntl(out current_refram) && _ApplicationCntl_APP_EXT_MODBUS_ACCESS == current_refram;
+                        if (bRet)
                         {
                             MsgValueDescription r_id = new app_ext_regs().GetDataObj(dev_id.Std_SlaveID);
                             if (r_id != null)
@@ -314,6 +317,7 @@ namespace JALTELIO.Device
             catch (Exception)
             {
                 CloseConnection();
+                bRet = false;
             }
             return bRet;
         }

@@ -92,8 +92,8 @@ DeviceValueID.SensorSerialNo
                         }
                         else
                         {
-                            // A non-numeric version string throws here; the outer catch logs it
-                            // and Connect returns false.
+                            // A non-numeric version string throws here; the outer catch logs it,
+                            // closes the connection and Connect returns false.
                             _DeviceRegisterVersion = int.Parse(regsVer);
                             // A version mismatch is only a warning, and the connection is kept.
                             if (_APIRegisterVersion != _DeviceRegisterVersion)
@@ -124,6 +124,7 @@ DeviceValueID.SensorSerialNo
             catch (Exception ex)
             {
                 _logger.AddFuncLog(true, this.ToString(), _logger.GetCurrentMethod(), "Fail to open connection", ex);
+                CloseConnection();
             }
 
             return false;
@@ -215,6 +216,7 @@ DeviceValueID.SensorSerialNo
             }
             catch (Exception ex)
             {
+                rslt = false;
             }
             return rslt;
         }
@@ -345,6 +347,11 @@ DeviceValueID.SensorSerialNo
                             rslt &= SetApplicationCntl((UInt16)_ApplicationCntl_MET_MODBUS_ACCESS);
 
                         }
+                        else
+                        {
+                            // Without the application set the ID cannot be written.
+                            rslt = false;
+                        }
 
                         // On failure the connection is closed rather than resuming polling with an
                         // uncertain register set.
@@ -362,6 +369,7 @@ DeviceValueID.SensorSerialNo
             catch (Exception ex)
             {
                 CloseConnection();
+                rslt = false;
             }
             return rslt;
         }

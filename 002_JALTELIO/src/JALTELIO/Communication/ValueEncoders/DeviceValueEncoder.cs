@@ -65,6 +65,12 @@ namespace JALTELIO.Communication.ValueEncoders
                     case ValueDataType.S16:
                         return (Int16)0;
 
+                    case ValueDataType.S32:
+                        return (Int32)0;
+
+                    case ValueDataType.S64:
+                        return (Int64)0;
+
                     case ValueDataType.F32:
                         return (Single)0;
 
@@ -844,14 +850,12 @@ namespace JALTELIO.Communication.ValueEncoders
                 {
                     case ValueDataType.B8:
                     case ValueDataType.U8:
-                        // The text is parsed as UInt16 and then narrowed without a check, so "300"
-                        // gives 44 instead of throwing. Negative text or text above 65535 throws
-                        // in the parse.
-                        return (byte)Convert.ToUInt16(value);
+                        // Text outside 0 to 255, such as "300", throws in the parse.
+                        return Convert.ToByte(value);
 
                     case ValueDataType.S8:
-                        // The same narrowing applies to S8, so "200" gives -56.
-                        return (sbyte)Convert.ToInt16(value);
+                        // Text outside -128 to 127, such as "200", throws in the parse.
+                        return Convert.ToSByte(value);
 
                     case ValueDataType.U16:
                     case ValueDataType.U16MJK_SN:
@@ -923,7 +927,7 @@ namespace JALTELIO.Communication.ValueEncoders
             {
                 // This is the byte length on the device: 1 byte for the 8-bit and Bool types,
                 // otherwise twice WLength. U32 has 2 words and gives 4 bytes, STR30 has 15 words
-                // and gives 30 bytes, and STR240 gives 480 bytes. Types that WLength does not list
+                // and gives 30 bytes, and STR240 gives 240 bytes. Types that WLength does not list
                 // throw.
                 switch (DataType)
                 {
@@ -1079,6 +1083,9 @@ namespace JALTELIO.Communication.ValueEncoders
                     case ValueDataType.STR32:
                         return 16;
 
+                    case ValueDataType.STR34E:
+                        return 17;
+
                     case ValueDataType.STR64E:
                     case ValueDataType.STR64S:
                     case ValueDataType.STR64:
@@ -1097,7 +1104,7 @@ namespace JALTELIO.Communication.ValueEncoders
                     case ValueDataType.STR240E:
                     case ValueDataType.STR240S:
                     case ValueDataType.STR240:
-                        return 240;
+                        return 120;
 
                     default:
                         throw new Exception(

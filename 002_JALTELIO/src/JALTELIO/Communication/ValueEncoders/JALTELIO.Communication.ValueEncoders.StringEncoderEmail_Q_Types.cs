@@ -75,9 +75,9 @@ namespace JALTELIO.Communication.ValueEncoders
                 }
             }
 
-            // When the loop appended a NUL, this is that zero and the whitespace step is skipped.
-            // The step applies only when the loop stopped at the length limit.
-            char chr = (char)t_inp_bytes.Last();
+            // When the loop appended a NUL or added nothing, this is a zero and the whitespace step
+            // is skipped. The step applies only when the loop stopped at the length limit.
+            char chr = (char)t_inp_bytes.LastOrDefault();
 
             /* null terminator der kun indeholder spaces i slutningen, slettes de 
              * fordi disse spaces ellers ændres til =20, hvilket skaber et fejl forhold.
@@ -119,7 +119,8 @@ namespace JALTELIO.Communication.ValueEncoders
             // multi-byte characters survive. Lowercase "=e6" is not matched and stays literal. A
             // non-hex run such as "=ZZ" fails byte.Parse and is left as it is.
             Regex re = new Regex(@"(=[0-9A-Z]{2}){1,}", RegexOptions.Multiline);
-            foreach (Match m in re.Matches(inStr))
+            // Matches are decoded from the last to the first, each at its own place.
+            foreach (Match m in re.Matches(inStr).Cast<Match>().Reverse())
             {
                 try
                 {
@@ -127,8 +128,7 @@ namespace JALTELIO.Communication.ValueEncoders
                     for (int i = 0; i < m.Groups[0].Value.Length / 3; i++)
                         b[i] = byte.Parse(m.Groups[0].Value.Substring((i * 3) + 1, 2), NumberStyles.AllowHexSpecifier);
                     char[] c = enc.GetChars(b);
-                    // Replace swaps every occurrence of this run, not just the matched one.
-                    inStr = inStr.Replace(m.Groups[0].Value, new string(c));
+                    inStr = inStr.Remove(m.Index, m.Length).Insert(m.Index, new string(c));
                 }
                 catch { }
             }

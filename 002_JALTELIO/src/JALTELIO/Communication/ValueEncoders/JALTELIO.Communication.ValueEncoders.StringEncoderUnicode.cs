@@ -16,7 +16,7 @@ namespace JALTELIO.Communication.ValueEncoders
 
         internal static byte[] Encode(string value, int lenght)
         {
-            if (value.Length > lenght)
+            if (s_Unicode.GetByteCount(value) > lenght)
                 throw new ArgumentException("value.Length is too long", "value");
 
             byte[] data = new byte[lenght];

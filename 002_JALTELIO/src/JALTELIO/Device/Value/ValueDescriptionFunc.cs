@@ -182,6 +182,8 @@ namespace JALTELIO.Device.Value
                 case ValueDataType.STR32S:
                 case ValueDataType.STR32:
                     return 16;
+                case ValueDataType.STR34E:
+                    return 17;
                 case ValueDataType.STR40E:
                 case ValueDataType.STR40S:
                 case ValueDataType.STR40:
@@ -201,7 +203,7 @@ namespace JALTELIO.Device.Value
                 case ValueDataType.STR240E:
                 case ValueDataType.STR240S:
                 case ValueDataType.STR240:
-                    return 240;
+                    return 120;
             }
         }
 

@@ -297,7 +297,7 @@ namespace JALTELIO.Device.Description.MagFlux6000
             new MsgValueDescription(DeviceValueID.StdType_STR128, -1, ValueDataType.STR128, ValueRW_Type.ReadWrite,
                 "Standard Text 128 char"),
 
-            new MsgValueDescription(DeviceValueID.StdType_STR240, -1, ValueDataType.STR240E, ValueRW_Type.ReadWrite,
+            new MsgValueDescription(DeviceValueID.StdType_STR240E, -1, ValueDataType.STR240E, ValueRW_Type.ReadWrite,
                 "Standard Email Text 256 char"),
             new MsgValueDescription(DeviceValueID.StdType_STR240S, -1, ValueDataType.STR240S, ValueRW_Type.ReadWrite,
                 "Standard SMS Text 256 char"),

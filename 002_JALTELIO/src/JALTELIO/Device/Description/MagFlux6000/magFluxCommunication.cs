@@ -307,6 +307,7 @@ namespace JALTELIO.Communication
 
                 foreach(List<ModbusDataRequest> todoRange in listFor_ranges) 
                 {
+                    int countBefore = retValueIs == null ? 0 : retValueIs.Count;
                     try
                     {
                         MsgValueDescription dv_first    = todoRange.First().Info;
@@ -343,10 +344,11 @@ namespace JALTELIO.Communication
                     }
                     catch 
                     {
-                        // Any failure in the block, including a failed decode, repeats the reads
-                        // one value at a time. An exception thrown here escapes to the outer
-                        // catch, which logs every entry and returns null for the whole list,
-                        // including blocks already read.
+                        // Any failure in the block, including a failed decode, drops the values
+                        // this block already added and repeats the reads one value at a time. An
+                        // exception thrown here escapes to the outer catch, which logs every entry
+                        // and returns null for the whole list, including blocks already read.
+                        if (retValueIs != null) retValueIs.RemoveRange(countBefore, retValueIs.Count - countBefore);
                         foreach (ModbusDataRequest toFilled in todoRange)
                         {
                             MsgValueDescription toFilledDvInfo = toFilled.Info;
