@@ -327,9 +327,6 @@ namespace JALTELIO.Base
 			try
 			{
 				string txt =  UnsignedDecimalToBase(value, 2);
-				// Keeps a visible "0" for an empty text.
-				if (txt.Length == 0)
-					txt = txt + "0";
 
 				if (DoAutoPadLeft)
 					txt = NumberConvert.DoAutoPadLeft(txt);
