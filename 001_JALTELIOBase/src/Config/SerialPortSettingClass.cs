@@ -431,12 +431,12 @@ namespace JALTELIO.Base.Config
         {
             int counter = 0;
             // Gives the numeric values as text, such as "300" to "115200", to match BaudRateAsTxt.
-            string[] StopBits = new string[Enum.GetValues(typeof(Baudrates)).Length];
+            string[] baudRates = new string[Enum.GetValues(typeof(Baudrates)).Length];
             foreach (int item in Enum.GetValues(typeof(Baudrates)))
             {
-                StopBits[counter++] = item.ToString();
+                baudRates[counter++] = item.ToString();
             }
-            return StopBits;
+            return baudRates;
         }
         public static String[] ParitysAsTxt()
         {
