@@ -270,7 +270,7 @@ namespace JALTELIO.Base
 			return valueAsStr.PadLeft(padLeft, '0');
 		}
 
-		private static string DoAutoSpcaePadEvery4Char(this string ValueAsStr)
+		private static string DoAutoSpacePadEvery4Char(this string ValueAsStr)
 		{
 			if (string.IsNullOrEmpty(ValueAsStr))
 				return ValueAsStr;
@@ -331,7 +331,7 @@ namespace JALTELIO.Base
 				if (DoAutoPadLeft)
 					txt = NumberConvert.DoAutoPadLeft(txt);
 				else
-					txt = NumberConvert.DoAutoSpcaePadEvery4Char(txt);
+					txt = NumberConvert.DoAutoSpacePadEvery4Char(txt);
 				return (Add_0b ? ValueInputAsBinaryFrontTag : "") + txt;
 			}
 			catch
@@ -487,13 +487,13 @@ namespace JALTELIO.Base
 				{
 					// Digits of 10 and above become 'A' to 'F', so bases above 16 are not
 					// represented.
-					if ((int)ai.GetValue(i) >= base10)
+					if (ai[i] >= base10)
 					{
-						x = x + cHexa[(int)ai.GetValue(i) % base10].ToString();
+						x = x + cHexa[ai[i] % base10].ToString();
 					}
 					else
 					{
-						x = x + ai.GetValue(i);
+						x = x + ai[i];
 					}
 				}
 				// Removes the unused leading slots; zero keeps one "0".
@@ -522,7 +522,7 @@ namespace JALTELIO.Base
 			{
 				for (int i = 0; i < cHexa.Length; i++)
 				{
-					cNumBase += cHexa.GetValue(i).ToString();
+					cNumBase += cHexa[i].ToString();
 				}
 			}
 
@@ -575,7 +575,7 @@ namespace JALTELIO.Base
 			{
 				for (int i = 0; i < cHexa.Length; i++)
 				{
-					cNumBase += cHexa.GetValue(i).ToString();
+					cNumBase += cHexa[i].ToString();
 				}
 			}
 
@@ -643,7 +643,7 @@ namespace JALTELIO.Base
 			{
 				for (int i = 0; i < cHexa.Length; i++)
 				{
-					cNumBase += cHexa.GetValue(i).ToString();
+					cNumBase += cHexa[i].ToString();
 				}
 			}
 
