@@ -75,13 +75,12 @@ namespace JALTELIO.Base
 
         public static string ToFuncErrorText(this Exception? ex, string className, string functionName, string dataInfo)
         {
-            return ToFuncText(true, className, functionName + System.Environment.NewLine + $"{dataInfo}" + ((ex == null) ? "" : System.Environment.NewLine + "Message = " + ToMessageText(ex)));
+            return ToFuncText(true, className, functionName + System.Environment.NewLine + dataInfo + ((ex == null) ? "" : System.Environment.NewLine + "Message = " + ToMessageText(ex)));
         }
 
         public static string ToFuncErrorText(string className, string functionName, string dataInfo)
         {
-            var ret = ToFuncText(true, className, functionName + System.Environment.NewLine + $"{dataInfo}");
-            return ret;
+            return ToFuncText(true, className, functionName + System.Environment.NewLine + dataInfo);
         }
 
         public static string ToFuncErrorText(string className, string functionName)

@@ -9,7 +9,7 @@ namespace JALTELIO.Base
 		/// <summary>
 		/// The getter keeps only the low 16 bits of Value.
 		/// </summary>
-		public char Ch { get { return (char)Value; } set { Value = (UInt32)value; } }
+		public char Ch { get { return (char)Value; } set { Value = value; } }
 		public string InfoTxt { get; set; }
 
 		public UniCode(UInt32 value, string infoTxt)

@@ -187,15 +187,14 @@ namespace JALTELIO.Base.Files
                     PathTools.CreateDirPathForFile(LogFilePath);
                 }
                 DateTime now = DateTime.Now;
-                string mgsT = infoMultibleLines;
 
                 // Each entry is a header line with the name and local time between "¤¤¤" markers,
                 // then the body text.
                 File.AppendAllText(LogFilePath,
                                "¤¤¤ " + nameSingleLine.Trim() + " " + "\"" + now.ToString() + "\"" + " ¤¤¤ " + Environment.NewLine +
-                               mgsT + Environment.NewLine);
+                               infoMultibleLines + Environment.NewLine);
 
-                AddLog(new LogMessage(now, nameSingleLine.Trim(), mgsT));
+                AddLog(new LogMessage(now, nameSingleLine.Trim(), infoMultibleLines));
 
             }
             catch (Exception e)
