@@ -396,11 +396,7 @@ namespace JALTELIO.Communication
                 byte[] byteToWrite = DeviceValueEncoder.Encode(value, dv.Datatype);
                 if (!Write_bytes(device_id, dv.MD_adr, byteToWrite))
                 {
-                    string str = string.Format("Write failed={0,-15}: Tag={1}  Adr={2,-7} value={3,10}", 
-                                                dv  
-                                                , dv.ID 
-                                                , dv.MD_adr 
-                                                , value);
+                    string str = $"Write failed={dv,ch_lng_dv}: Tag={dv.ID}  Adr={dv.MD_adr,ch_lng_MD_adr} value={value,dig_value}";
                     AppConst.Logger.AddFuncLog(true, ToString(),  "Write()", str);
                     success = false;
                 }
@@ -551,7 +547,7 @@ namespace JALTELIO.Communication
                 ProtocolTranslateModbusRTUClass p = new ProtocolTranslateModbusRTUClass();
                 // Function code 3 is the Modbus read of holding registers. num_of_bytes is handed
                 // to the protocol object unchanged.
-                byte[] tx_data = p.CreateTxData(device_id, 3, md_adr, num_of_bytes, null, write);
+                byte[] tx_data = p.CreateTxData(device_id, (int)Func_RD.No3, md_adr, num_of_bytes, null, write);
                 return modbus_com(md_adr, tx_data, write, p);
             }
             catch (Exception ex)
@@ -571,7 +567,7 @@ namespace JALTELIO.Communication
                 ProtocolTranslateModbusRTUClass p = new ProtocolTranslateModbusRTUClass();
                 // Function code 16 is the Modbus write of multiple registers. A null write_data
                 // throws at .Length, and the catch logs it and returns false.
-                byte[] tx_data = p.CreateTxData(device_id, 16, md_adr, write_data.Length, write_data, write);
+                byte[] tx_data = p.CreateTxData(device_id, (int)Func_WR.No16, md_adr, write_data.Length, write_data, write);
                 if (modbus_com(md_adr, tx_data, write, p) != null) return true;
             }
             catch (Exception ex)
