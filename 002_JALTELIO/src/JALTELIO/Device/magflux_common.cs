@@ -964,7 +964,7 @@ namespace JALTELIO.Device
                         )
                     {
                         // Positional arguments: serial, DN, flange, then fixed 0, 1 and 2 for
-                        // sample rate, calibration version and coil frequency.
+                        // calibration version, sampling scheme and coil frequency.
                         value_out = new SensorInfo((UInt64)UInt64.Parse(SN_mock), dn_mm_mock, flangeTypeRead, 0, 1, 2, calibs);
                         return true;
                     }
@@ -996,8 +996,8 @@ namespace JALTELIO.Device
                 }
 
 
-                bool CalVer_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.SamplingSchemeCode).First().Data.ToString(), out int calVer);
-                bool SampRate_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.CalibrationVersion).First().Data.ToString(), out int sampRate);
+                bool SamplingScheme_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.SamplingSchemeCode).First().Data.ToString(), out int samplingScheme);
+                bool CalVer_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.CalibrationVersion).First().Data.ToString(), out int calVer);
                 bool Fc_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.CoilDriverFrequencyConfig).First().Data.ToString(), out int fc);
 
                 bool Dn_pars_okay = int.TryParse(dataList.Where(item => item.Info.ID == infoIDs.PipeDiameterConfig_mm).First().Data.ToString(), out int dn_mm);
@@ -1018,8 +1018,8 @@ namespace JALTELIO.Device
                 // then. The bit position therefore counts failures in order. For example, Dn and
                 // SN failing alone give bits 0 and 1, value 3, printed as "11".
                 int err__idx = 0;
-                int errs = (CalVer_pars_okay == true ? 0 : 1 << err__idx++) |
-                    (SampRate_pars_okay == true ? 0 : 1 << err__idx++) |
+                int errs = (SamplingScheme_pars_okay == true ? 0 : 1 << err__idx++) |
+                    (CalVer_pars_okay == true ? 0 : 1 << err__idx++) |
                     (Fc_pars_okay == true ? 0 : 1 << err__idx++) |
                     (Dn_pars_okay == true ? 0 : 1 << err__idx++) |
                     (SN_pars_okay == true ? 0 : 1 << err__idx++);
@@ -1029,7 +1029,7 @@ namespace JALTELIO.Device
                 }
                 value_out = new SensorInfo(
                     SN_read, dn_mm, flangeType,
-                    sampRate, calVer, fc,
+                    calVer, samplingScheme, fc,
                     cali_read
 
                     );
