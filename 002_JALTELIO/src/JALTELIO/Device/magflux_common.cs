@@ -777,7 +777,7 @@ namespace JALTELIO.Device
         private enum ElectrodeCalCmd : int
         {
             Enter = 0x01,
-            Contirm = 0x02,
+            Confirm = 0x02,
             Abort = 0x03,
         }
         /// <summary>
@@ -965,7 +965,7 @@ namespace JALTELIO.Device
                     {
                         // Positional arguments: serial, DN, flange, then fixed 0, 1 and 2 for
                         // calibration version, sampling scheme and coil frequency.
-                        value_out = new SensorInfo((UInt64)UInt64.Parse(SN_mock), dn_mm_mock, flangeTypeRead, 0, 1, 2, calibs);
+                        value_out = new SensorInfo(UInt64.Parse(SN_mock), dn_mm_mock, flangeTypeRead, 0, 1, 2, calibs);
                         return true;
                     }
                     value_out = null; return false;
@@ -1055,7 +1055,7 @@ namespace JALTELIO.Device
                 var data = read_U16(cmd);
                 if (data != null)
                 {
-                    status = (UInt16)data.Value;
+                    status = data.Value;
                     return true;
                 }
             }
@@ -1762,7 +1762,7 @@ namespace JALTELIO.Device
                             //Write value
                             okay &= write_F32(_Regs.GetDataObj(ExtADC_Electrode_correction_factor), new_calibration);
                             //Confirm cal
-                            okay &= SetElectrodeBoardCorrectionCalCommand(ElectrodeCalCmd.Contirm, ExtAdc_CalibCtrl);
+                            okay &= SetElectrodeBoardCorrectionCalCommand(ElectrodeCalCmd.Confirm, ExtAdc_CalibCtrl);
                         }
                         else
                         {
@@ -1834,7 +1834,7 @@ namespace JALTELIO.Device
                     // Electrode volts are raw * 2 - 3.3. For example, a raw value of 1.705 gives
                     // 0.11 V.
                     float factor_v = 2f;
-                    float offset_v = -3.3f; ;
+                    float offset_v = -3.3f;
                     {
                         idx++;
                         var id = id_list[idx];   //ExtADC__Electrode_pos_raw read
@@ -1842,7 +1842,7 @@ namespace JALTELIO.Device
                         if (!okay)
                             throw new Exception("Missing read of electrode pos. V");
                         diagMeas.ElectrodePosRaw_v = read;
-                        diagMeas.ElectrodePos_v = (float)(read * factor_v + offset_v);
+                        diagMeas.ElectrodePos_v = read * factor_v + offset_v;
                     }
                     {
                         idx++;
@@ -1851,7 +1851,7 @@ namespace JALTELIO.Device
                         if (!okay)
                             throw new Exception("Missing read of electrode neg. V");
                         diagMeas.ElectrodeNegRaw_v = read;
-                        diagMeas.ElectrodeNeg_v = (float)(read * factor_v + offset_v);
+                        diagMeas.ElectrodeNeg_v = read * factor_v + offset_v;
                     }
                 }
                 return true;
@@ -1966,9 +1966,8 @@ namespace JALTELIO.Device
                 {
                     wasHealthyNot = true;
                     string default_sn = "Demo " + TimeConvertClass.ToFileTimeTxt(DateTime.Now);
-                    string axt = "SetBoardSerialNo";
                     okay = SetBoardSerialNo(default_sn);
-                    string msg = axt + ": " + (okay ?
+                    string msg = "SetBoardSerialNo: " + (okay ?
                         ("Was not set and changed to " + default_sn) :
                         "!Write default failed!");
                     AppConst.Logger.AddFuncLog(!okay, ToString(), _logger.GetCurrentMethod(), msg);
@@ -2040,8 +2039,8 @@ namespace JALTELIO.Device
                     // zeros. okay is overwritten later by the final health check whenever
                     // wasHealthyNot is set.
                     okay = PrepareDeviceForCalibration();
-                    int lₑt_wait = 5;
-                    string line = $"After return device cal. to all 0's and Wait timer out in {lₑt_wait}s for Device Healthy is returning okay";
+                    int wait_s = 5;
+                    string line = $"After return device cal. to all 0's and Wait timer out in {wait_s}s for Device Healthy is returning okay";
                     WaitMinOrDeviceReset(20, line);
                     AppConst.Logger.AddFuncLog(false, ToString(), _logger.GetCurrentMethod(), line);
                 }
@@ -2678,13 +2677,13 @@ namespace JALTELIO.Device
                     var pnts_write = new_calibration_points.calibrations;
                     var pnts_write_fail = new List<CalibrationPoint>();
                     {
-                        int igit = 0;
+                        int written_idx = 0;
                         foreach (var written in written_points.calibrations)
                         {
                             var pnt = new CalibrationPoint(0, 0);
-                            if (igit < pnts_write.Count)
+                            if (written_idx < pnts_write.Count)
                             {
-                                pnt = pnts_write[igit];
+                                pnt = pnts_write[written_idx];
                             }
 
                             // Floats are compared exactly, so a point passes only if the device
@@ -2695,11 +2694,11 @@ namespace JALTELIO.Device
                                 )
                             {
                                 pnts_write_fail.Add(pnt);
-                                string msg = string.Format("Write failing of calibration idx {0}\n As {1}\n Was {2}", igit, pnt, written);
+                                string msg = string.Format("Write failing of calibration idx {0}\n As {1}\n Was {2}", written_idx, pnt, written);
                                 _logger.AddFuncLog(true, ToString(), _logger.GetCurrentMethod(), msg);
                             }
 
-                            igit++;
+                            written_idx++;
                         }
                         if (pnts_write_fail.Count() > 0)
                         {
