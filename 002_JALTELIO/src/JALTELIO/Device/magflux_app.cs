@@ -177,7 +177,7 @@ namespace JALTELIO.Device
                     {
                         return false;
                     }
-                    bRet &= write_U16(_Regs.GetDataObj(dev_id.ApplicationCntl), (ushort)new_value);
+                    bRet &= write_U16(_Regs.GetDataObj(dev_id.ApplicationCntl), new_value);
                     bRet &= GetApplicationCntl(out current);
                     // The outcome is decided by the read-back alone: the write counts only if the
                     // device now reports new_value.
@@ -200,21 +200,21 @@ namespace JALTELIO.Device
         {
             if (_runAs == RUN_TYPE.Mock)
             {
-                value_out = (int)Device_ID;
+                value_out = Device_ID;
                 return true;
             }
 
             /// These are the 2 conditions  GUI must support (on most of devices)
             /// 1) Device is in app mode, value can be read from device
             /// 2) Device is in metrology mode, value from Combox+ app takes over 
-            int current_refram;
-            if (GetApplicationCntl(out current_refram))
+            int appCntl;
+            if (GetApplicationCntl(out appCntl))
             {
                 // In metrology Modbus access mode the register is not read. The cached Device_ID
                 // is returned instead.
-                if (current_refram == _ApplicationCntl_MET_MODBUS_ACCESS)
+                if (appCntl == _ApplicationCntl_MET_MODBUS_ACCESS)
                 {
-                    value_out = (int)Device_ID;
+                    value_out = Device_ID;
                     return true;
                 }
 
@@ -266,10 +266,10 @@ namespace JALTELIO.Device
                     }
                     else
                     {
-                        int current_refram;
+                        int appCntl;
                         // The slave ID register is written only in APP_EXT Modbus access mode;
                         // in any other mode the change fails.
-                        bRet = GetApplicationCntl(out current_refram) && _ApplicationCntl_APP_EXT_MODBUS_ACCESS == current_refram;
+                        bRet = GetApplicationCntl(out appCntl) && _ApplicationCntl_APP_EXT_MODBUS_ACCESS == appCntl;
                         if (bRet)
                         {
                             MsgValueDescription r_id = new app_ext_regs().GetDataObj(dev_id.Std_SlaveID);
