@@ -124,11 +124,11 @@ namespace JALTELIO.Device
                             foreach (var item in Datas)
                             {
                                 
-                                bool value8 = ((ulong)value & NumberConvert.Shift_1_Left((int)item.Value)) != 0;
+                                bool isBitSet = ((ulong)value & NumberConvert.Shift_1_Left((int)item.Value)) != 0;
                                 // With onlyActive only set bits are listed; bits without an entry
                                 // in Datas are never listed.
-                                if(!onlyActive || value8 == true)
-                                data.Add(DataTransValue(value8, item.Value));
+                                if(!onlyActive || isBitSet == true)
+                                data.Add(DataTransValue(isBitSet, item.Value));
 
                             }
                             return data.ToArray();
@@ -416,29 +416,29 @@ namespace JALTELIO.Device
             if (valueEnd > -1)
             {
                 string str = "{x}";
-                string trans, trans_minus, trans_alfaNum, trans_minus_byte;
+                string trans, trans_minus, trans_alfaNum, trans_minus_alfaNum;
                 for (long i = 0; i <= 125; i++)
                 {
                     trans = str.Replace("x", (i).ToString());
                     trans_alfaNum = str.Replace("x", ((char)(65 + i)).ToString());
                     trans_minus = trans.Replace("{", "{-");
-                    trans_minus_byte = trans_alfaNum.Replace("{", "{-");
+                    trans_minus_alfaNum = trans_alfaNum.Replace("{", "{-");
 
                     if (valueInfoText.Contains(trans))
                     {
-                        return valueInfoText.Replace(trans, Convert.ToString(valueToTrans + (long)i));
+                        return valueInfoText.Replace(trans, Convert.ToString(valueToTrans + i));
                     }
                     else if (valueInfoText.Contains(trans_minus))
                     {
-                        return valueInfoText.Replace(trans_minus, Convert.ToString((valueToTrans - valueStart) + (long)i));
+                        return valueInfoText.Replace(trans_minus, Convert.ToString((valueToTrans - valueStart) + i));
                     }
                     else if (valueInfoText.Contains(trans_alfaNum))
                     {
                         return valueInfoText.Replace(trans_alfaNum, ((char)((ushort)(65 + (valueToTrans) % 26) + (long)i)).ToString());
                     }
-                    else if (valueInfoText.Contains(trans_minus_byte))
+                    else if (valueInfoText.Contains(trans_minus_alfaNum))
                     {
-                        return valueInfoText.Replace(trans_minus_byte, ((char)((ushort)(65 + ((valueToTrans - valueStart) % 26)) + (long)i)).ToString());
+                        return valueInfoText.Replace(trans_minus_alfaNum, ((char)((ushort)(65 + ((valueToTrans - valueStart) % 26)) + (long)i)).ToString());
                     }
                 }
 
