@@ -149,8 +149,7 @@ namespace JALTELIO
         {
             // The loaded list replaces the current one unchecked. If the read yields null, the set
             // stays null and IsOkay returns false.
-            var tmp = Base.XML.XMLWriteFuncClass.ReadFromXmlFile<List<CalibrationPoint>>(filePath);
-            calibrations = tmp;
+            calibrations = Base.XML.XMLWriteFuncClass.ReadFromXmlFile<List<CalibrationPoint>>(filePath);
             return IsOkay();
         }
         public CalibrationPoints()

@@ -414,11 +414,10 @@ namespace JALTELIO.Communication.ValueEncoders
 
                     case ValueDataType.U128:
                         value = CorrectTypeIfNotTheSame(value, dataType, typeof(BigInteger));
-                        BigInteger bInturn = (BigInteger)value;
                         // ToByteArray is little-endian two's complement with minimal length, so
                         // the buffer size varies with the value and is not tied to Length(). 255
                         // gives {0xFF, 0x00} and 1 gives {0x01}.
-                        return bInturn.ToByteArray();
+                        return ((BigInteger)value).ToByteArray();
 
                     default:
                         if (dataType.IsText())
