@@ -87,7 +87,7 @@ namespace JALTELIO.Device
         public UnitConvertAlfaBetaClass()
         {
             m_alfa = 0;
-            m_alfa = 0;
+            m_beta = 0;
             m_BaseUnitID = UnitIDType.None;
         }
         public UnitConvertAlfaBetaClass(double alfa,double beta, UnitIDType baseUnitID)
