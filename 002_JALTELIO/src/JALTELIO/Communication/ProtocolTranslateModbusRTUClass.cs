@@ -210,7 +210,7 @@ namespace JALTELIO.Communication
                         for (int i = 0; i < dataByteSize; i += 2)   
                         {  
                             data = writeData[i];  
-                            send_data[3 + i] = ((Byte[])writeData)[(i) + 1];  
+                            send_data[3 + i] = writeData[i + 1];  
                             send_data[3 + i + 1] = data;				//--swap 2 bytes  
                         }  
                     }  
@@ -265,7 +265,7 @@ namespace JALTELIO.Communication
                     for (cnt=0; cnt < dataByteSize; cnt += 2)  
                     {  
                         data = writeData[cnt];  
-                        send_data[7 + cnt] = ((Byte[])writeData)[(cnt) + 1];  
+                        send_data[7 + cnt] = writeData[cnt + 1];  
                         send_data[7 + cnt + 1] = data;  
                     }  
                     // Reset to the index of the first CRC byte, since the loop used cnt as its own
