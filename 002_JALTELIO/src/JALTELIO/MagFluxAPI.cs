@@ -128,18 +128,13 @@ namespace JALTELIO
         {
             try
             {
-                IMagFluxRequestProtocol dut = null;
-                uint de_baud = 19200;
-                Parity de_parity = Parity.Even;
                 // Tries 19200 baud with even parity first, then 9600 with even parity. Only a null
                 // result leads to the second try. An exception from the first attempt ends the
                 // call with no fallback.
-                dut = this.Connect(comport, id, de_baud, de_parity, log_path, runAs);
+                IMagFluxRequestProtocol dut = this.Connect(comport, id, 19200, Parity.Even, log_path, runAs);
                 if (null == dut)
                 {
-                    uint de_baud_2 = 9600;
-                    Parity de_parity_2 = Parity.Even;
-                    dut = this.Connect(comport, id, de_baud_2, de_parity_2, log_path, runAs);
+                    dut = this.Connect(comport, id, 9600, Parity.Even, log_path, runAs);
                 }
                 return dut;
             }
@@ -153,11 +148,8 @@ namespace JALTELIO
         {
             try
             {
-
-                uint de_baud = 19200;
-                var de_parity = Parity.Even;
                 // Only 19200 baud with even parity is tried here.
-                return this.Ping(comport, id, de_baud, de_parity, log_path, runAs);
+                return this.Ping(comport, id, 19200, Parity.Even, log_path, runAs);
             }
             catch (Exception ex)
             {
