@@ -209,9 +209,7 @@ namespace JALTELIO.Communication.ValueEncoders
                     {
                         // The text must be a whole number in the UInt32 range, so "1.5" or "-1"
                         // throws.
-                        DateTime tempTime =
-                            TimeConvertClass.Convert2000SecToTime(XmlConvert.ToUInt32(valueInXml));
-                        return tempTime;
+                        return TimeConvertClass.Convert2000SecToTime(XmlConvert.ToUInt32(valueInXml));
                     }
                     case ValueDataType.B8:
                     case ValueDataType.U8:
@@ -257,11 +255,8 @@ namespace JALTELIO.Communication.ValueEncoders
                     case ValueDataType.U32TIME_Y1970:
                     case ValueDataType.U32TIME_Y1970_UTC:
                     {
-                        DateTime tempTime =
-                            TimeConvertClass.Convert1970SecToTime(
+                        return TimeConvertClass.Convert1970SecToTime(
                             XmlConvert.ToUInt32(valueInXml));
-
-                        return tempTime;
                     }
                 }
 

@@ -76,9 +76,7 @@ namespace JALTELIO.Communication.ValueEncoders
                 if (data == null || data.Count() != 4)
                     throw new Exception("Must be 4 bytes");
 
-                string temp_ip = string.Format("{0}.{1}.{2}.{3}", data[0], data[1], data[2], data[3]);
-
-                return temp_ip;
+                return string.Format("{0}.{1}.{2}.{3}", data[0], data[1], data[2], data[3]);
             }
             catch (Exception exception)
             {
