@@ -45,50 +45,50 @@ namespace JALTELIO
             {
                 txt += IsHealthy ? " Healthy" : " Failing!";
                 txt += "\n";
-                var no_filter = "";
+                var filtered_txt = "";
                 // Filtered and unfiltered data use the same layout but come from separate fields.
                 // They are printed as two sections.
                 var numbers = AsAlarmNumber;
                 if (null != numbers && numbers.Count > 0)
-                    no_filter += "\nStatus numbers:\n " + numbers.Select(no => no.ToString() + "\n").ToSingleString(false);
+                    filtered_txt += "\nStatus numbers:\n " + numbers.Select(no => no.ToString() + "\n").ToSingleString(false);
 
                 var texts = AsText;
                 if (null != texts && texts.Count > 0)
-                    no_filter += "\nStatus text:\n " + texts.Select(no => no + "\n").ToSingleString(false);
+                    filtered_txt += "\nStatus text:\n " + texts.Select(no => no + "\n").ToSingleString(false);
 
-                no_filter += this.make_bit_txt("Failure", this.StatusBits_Failure);
-                no_filter += this.make_bit_txt("Function Check", this.StatusBits_FunctionCheck);
-                no_filter += this.make_bit_txt("Out Of Specification", this.StatusBits_OutOfSpecification);
-                no_filter += this.make_bit_txt("Maintenance", this.StatusBits_Maintenance);
-                no_filter += this.make_bit_txt("Miscellaneous", this.StatusBits_Miscellaneous);
+                filtered_txt += this.make_bit_txt("Failure", this.StatusBits_Failure);
+                filtered_txt += this.make_bit_txt("Function Check", this.StatusBits_FunctionCheck);
+                filtered_txt += this.make_bit_txt("Out Of Specification", this.StatusBits_OutOfSpecification);
+                filtered_txt += this.make_bit_txt("Maintenance", this.StatusBits_Maintenance);
+                filtered_txt += this.make_bit_txt("Miscellaneous", this.StatusBits_Miscellaneous);
 
                 // A section header appears only when the section has some content.
-                if (no_filter.Trim().Length > 0)
+                if (filtered_txt.Trim().Length > 0)
                 {
                     txt += "\n----- Filtered Status------";
-                    txt += no_filter;
+                    txt += filtered_txt;
                 }
 
 
-                var do_filter = "";
-                var do_numbers = AsAlarmNumberNotFiltered;
-                if (null != do_numbers && do_numbers.Count > 0)
-                    do_filter += "\nStatus numbers:\n " + do_numbers.Select(no => no.ToString() + "\n").ToSingleString(false);
+                var not_filtered_txt = "";
+                var numbers_not_filtered = AsAlarmNumberNotFiltered;
+                if (null != numbers_not_filtered && numbers_not_filtered.Count > 0)
+                    not_filtered_txt += "\nStatus numbers:\n " + numbers_not_filtered.Select(no => no.ToString() + "\n").ToSingleString(false);
 
-                var do_texts = AsTextNotFiltered;
-                if (null != do_texts && do_texts.Count > 0)
-                    do_filter += "\nStatus text:\n " + do_texts.Select(no => no + "\n").ToSingleString(false);
+                var texts_not_filtered = AsTextNotFiltered;
+                if (null != texts_not_filtered && texts_not_filtered.Count > 0)
+                    not_filtered_txt += "\nStatus text:\n " + texts_not_filtered.Select(no => no + "\n").ToSingleString(false);
 
-                do_filter += this.make_bit_txt("Failure", this.StatusBits_FailureNotFiltered);
-                do_filter += this.make_bit_txt("Function Check", this.StatusBits_FunctionCheckNotFiltered);
-                do_filter += this.make_bit_txt("Out Of Specification", this.StatusBits_OutOfSpecificationNotFiltered);
-                do_filter += this.make_bit_txt("Maintenance", this.StatusBits_MaintenanceNotFiltered);
-                do_filter += this.make_bit_txt("Miscellaneous", this.StatusBits_MiscellaneousNotFiltered);
+                not_filtered_txt += this.make_bit_txt("Failure", this.StatusBits_FailureNotFiltered);
+                not_filtered_txt += this.make_bit_txt("Function Check", this.StatusBits_FunctionCheckNotFiltered);
+                not_filtered_txt += this.make_bit_txt("Out Of Specification", this.StatusBits_OutOfSpecificationNotFiltered);
+                not_filtered_txt += this.make_bit_txt("Maintenance", this.StatusBits_MaintenanceNotFiltered);
+                not_filtered_txt += this.make_bit_txt("Miscellaneous", this.StatusBits_MiscellaneousNotFiltered);
 
-                if (do_filter.Trim().Length > 0)
+                if (not_filtered_txt.Trim().Length > 0)
                 {
                     txt += "\n----- No Filtered Status------";
-                    txt += do_filter;
+                    txt += not_filtered_txt;
                 }
             }
             catch
