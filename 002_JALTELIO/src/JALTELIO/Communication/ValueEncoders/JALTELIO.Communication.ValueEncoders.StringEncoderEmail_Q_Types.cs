@@ -52,11 +52,11 @@ namespace JALTELIO.Communication.ValueEncoders
 
             foreach (byte _byte in value)
             {
-                if (_byte == (byte)9 || (_byte >= (byte)32 && _byte <= (byte)60) || (_byte >= (byte)62 && _byte <= (byte)126))
+                if (_byte == 9 || (_byte >= 32 && _byte <= 60) || (_byte >= 62 && _byte <= 126))
                 {
                     if (t_inp_bytes.Count + 1 > lenght)
                         break;
-                    t_inp_bytes.Add((byte)Convert.ToChar(_byte));
+                    t_inp_bytes.Add(_byte);
                 }
                 else
                 {
